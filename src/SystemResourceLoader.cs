@@ -4,7 +4,8 @@ using Utils;
 namespace GameLogic
 {
     /// <summary>
-    /// Adds the Windows \\?\ prefix so paths longer than the usual limit can still be opened.
+    /// On Windows, adds the \\?\ prefix so paths longer than the usual limit can still be opened;
+    /// elsewhere paths are used as they are.
     /// </summary>
     public class SystemResourceLoader : DataBaseLib.IResourceLoader
     {
@@ -18,11 +19,15 @@ namespace GameLogic
         }
 
         /// <summary>
-        /// A path that already has the prefix is left as is; otherwise forward slashes become
-        /// backslashes, as the prefix form needs.
+        /// Only where the directory separator is '\': a path that already has the prefix is left as
+        /// is; otherwise forward slashes become backslashes, as the prefix form needs.
         /// </summary>
         public string LongPath(string path)
         {
+            if (System.IO.Path.DirectorySeparatorChar != '\\')
+            {
+                return path;
+            }
             return path.StartsWith(LongPathSpecifier) ? path : LongPathSpecifier + path.Replace('/', '\\');
         }
 

@@ -46,7 +46,7 @@ namespace GameLogic
                 }
                 else if (i == 0)
                 {
-                    directoryInfo = new DirectoryInfo(part + "\\");
+                    directoryInfo = new DirectoryInfo(part + "/");
                     if (!directoryInfo.Exists)
                     {
                         fileInfo = null;

@@ -1,0 +1,9 @@
+namespace GameLogic
+{
+    public static class AnalyticsHelper
+    {
+        public static void Init(ApplicationConfig applicationConfig)
+        {
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace GameLogic
+{
+    public class AssetBundleLoadingState : State
+    {
+        public AssetBundleLoadingState(StateMachineData stateMachineData, IStateMachine stateMachine)
+            : base("splashScreenState", stateMachineData, stateMachine)
+        {
+        }
+    }
+}

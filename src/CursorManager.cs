@@ -1,0 +1,17 @@
+namespace GameLogic
+{
+    public class CursorManager
+    {
+        public CursorManager(SettingsManager settingsManager)
+        {
+        }
+
+        public void OnEnter()
+        {
+        }
+
+        public void OnUpdate(float elapse)
+        {
+        }
+    }
+}

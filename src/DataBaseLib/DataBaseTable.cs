@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace DataBaseLib
+{
+    public abstract class DataBaseTable
+    {
+        public abstract void DeserializeVirt(Dictionary<string, object> dict);
+    }
+}

@@ -1,0 +1,9 @@
+namespace GameLogic
+{
+    public static class DeveloperHelper
+    {
+        public static void OnInitData(StateMachineData stateMachineData)
+        {
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace GameLogic
+{
+    public class DialogShowPersFxProcess : FxProcess
+    {
+        public DialogShowPersFxProcess(float duration)
+            : base(duration)
+        {
+        }
+    }
+}

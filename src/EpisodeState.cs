@@ -1,0 +1,9 @@
+namespace GameLogic
+{
+    public class EpisodeState
+    {
+        public int EpisodeIndex;
+        public EpisodeStatus EpisodeItemStatus;
+        public int Score;
+    }
+}

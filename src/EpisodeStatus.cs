@@ -1,0 +1,7 @@
+namespace GameLogic
+{
+    public struct EpisodeStatus
+    {
+        public EpisodeItemStatus Logic;
+    }
+}

@@ -1,0 +1,13 @@
+namespace GameLogic
+{
+    public class FocusManager
+    {
+        public void OnFrameStart()
+        {
+        }
+
+        public void OnFrameEnd()
+        {
+        }
+    }
+}

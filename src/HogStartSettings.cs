@@ -1,0 +1,6 @@
+namespace GameLogic
+{
+    public class HogStartSettings
+    {
+    }
+}

@@ -1,0 +1,8 @@
+namespace GameLogic
+{
+    public interface ILocalizer
+    {
+        string GetLocalizedText(LocalizedTextType type);
+        string GetLocalizedNumber(int number);
+    }
+}

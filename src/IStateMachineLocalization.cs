@@ -1,0 +1,7 @@
+namespace GameLogic
+{
+    public interface IStateMachineLocalization
+    {
+        void SwitchLanguage(string languageId);
+    }
+}

@@ -1,0 +1,9 @@
+namespace GameLogic
+{
+    public enum LocalizedTextType
+    {
+        CloseButtonTooltip,
+        LeftArrowButtonTooltip,
+        RightArrowButtonTooltip
+    }
+}

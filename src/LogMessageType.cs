@@ -1,0 +1,9 @@
+namespace GameLogic
+{
+    public enum LogMessageType
+    {
+        StateMachine,
+        Resource,
+        Platform
+    }
+}

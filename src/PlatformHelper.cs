@@ -1,0 +1,12 @@
+using UnityEngine;
+
+namespace GameLogic
+{
+    public static class PlatformHelper
+    {
+        public static bool IsMobile()
+        {
+            return Application.isMobilePlatform;
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace GameLogic
+{
+    public static class PromoService
+    {
+        public static void Create(ApplicationConfig applicationConfig)
+        {
+        }
+    }
+}

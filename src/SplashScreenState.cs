@@ -1,0 +1,10 @@
+namespace GameLogic
+{
+    public class SplashScreenState : State
+    {
+        public SplashScreenState(StateMachineData stateMachineData, IStateMachine stateMachine)
+            : base("splashScreenState", stateMachineData, stateMachine)
+        {
+        }
+    }
+}
