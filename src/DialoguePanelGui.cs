@@ -35,14 +35,5 @@ namespace GameLogic
         {
             Close(OnCancel);
         }
-
-        private void Close(Action action)
-        {
-            if (action != null)
-            {
-                action();
-            }
-            Fade(false);
-        }
     }
 }

@@ -32,11 +32,7 @@ namespace GameLogic
 
         public void OnCloseButtonClick()
         {
-            if (OnClose != null)
-            {
-                OnClose();
-            }
-            Fade(false);
+            Close(OnClose);
         }
     }
 }

@@ -43,6 +43,18 @@ namespace GameLogic
             TargetVisibility = show ? 1 : 0;
         }
 
+        /// <summary>
+        /// A button's handler: calls its action where one is set, then fades the panel out.
+        /// </summary>
+        protected void Close(Action action)
+        {
+            if (action != null)
+            {
+                action();
+            }
+            Fade(false);
+        }
+
         public bool Showed()
         {
             return TargetVisibility == 1 && Visibility >= 1;

@@ -8,13 +8,13 @@ namespace GameLogic
     /// </summary>
     public class SteamPlatformController : PlatformController
     {
-        public const string TotalScoreStat = "TOTAL_SCORE";
+        private const string TotalScoreStat = "TOTAL_SCORE";
 
         public SteamPlatformController(ApplicationConfig applicationConfig)
         {
         }
 
-        public static string GetAchievementName(int episodeIndex)
+        private static string GetAchievementName(int episodeIndex)
         {
             return "EPISODE_" + episodeIndex;
         }

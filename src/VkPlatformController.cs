@@ -8,7 +8,7 @@ namespace GameLogic
     /// </summary>
     public class VkPlatformController : PlatformController
     {
-        public const string TotalScoreKey = "total_score";
+        private const string TotalScoreKey = "total_score";
 
         private readonly LogMessager LogMessager;
 
@@ -17,7 +17,7 @@ namespace GameLogic
             LogMessager = logMessager;
         }
 
-        public static string GetAchievementKey(int episodeIndex)
+        private static string GetAchievementKey(int episodeIndex)
         {
             return "achievement_" + episodeIndex;
         }
