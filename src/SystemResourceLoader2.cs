@@ -98,8 +98,7 @@ namespace GameLogic
         public byte[] ReadAllBytes(string file)
         {
             var filePath = Path + file;
-            // Existence is checked through File.Exists, not GetDirectoryInfo as ReadAllText does.
-            if (System.IO.File.Exists(filePath))
+            if (Exists(file))
             {
                 DirectoryInfo directoryInfo;
                 FileInfo fileInfo;

@@ -35,6 +35,7 @@ namespace Tests
             Assert.Equal("fruits", loader.ReadAllText("Atlas/*.txt"));
             Assert.False(loader.Exists("atlas/names.txt"));
             Assert.Throws<Exception>(() => loader.ReadAllText("atlas/names.txt"));
+            Assert.Throws<Exception>(() => loader.ReadAllBytes("Atlas/./big.bin"));
         }
 
         [Fact]
