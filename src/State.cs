@@ -7,19 +7,19 @@ namespace GameLogic
         public readonly string Name;
         protected readonly StateMachineData StateMachineData;
         protected readonly IStateMachine StateMachine;
-        private readonly BlackZtmlPanelGui BlackZtmlPanelGui;
+        private readonly BlackScreenPanelGui BlackScreenPanelGui;
 
         protected State(string name, StateMachineData stateMachineData, IStateMachine stateMachine)
         {
             Name = name;
             StateMachineData = stateMachineData;
             StateMachine = stateMachine;
-            BlackZtmlPanelGui = BlackZtmlPanelGui.Create();
+            BlackScreenPanelGui = BlackScreenPanelGui.Create();
         }
 
-        public BlackZtmlPanelGui GetBlackZtmlPanelGui()
+        public BlackScreenPanelGui GetBlackScreenPanelGui()
         {
-            return BlackZtmlPanelGui;
+            return BlackScreenPanelGui;
         }
 
         public virtual void OnEnter(AnimationTriggerType closeButtonTrigger, AnimationTriggerType leftButtonTrigger, AnimationTriggerType rightButtonTrigger)

@@ -13,7 +13,7 @@ namespace GameLogic
     public class StateMachine : IStateMachine, IStateMachineShowDialoguePanel, IStateMachineShowTooltipPanel, IStateMachineSwitcher, IStateMachineLocalization
     {
         /// <summary>
-        /// Phase order for a switch is ProcessState, WaitingForBlackZtm, NeedLoadScene,
+        /// Phase order for a switch is ProcessState, WaitingForBlackScreen, NeedLoadScene,
         /// WaitingForLoadScene, NeedConstructAndEnterState, then ProcessState again.
         /// </summary>
         public enum StateMachinePhase
@@ -21,7 +21,7 @@ namespace GameLogic
             NotInited,
             NeedConstructAndEnterState,
             ProcessState,
-            WaitingForBlackZtm,
+            WaitingForBlackScreen,
             NeedLoadScene,
             WaitingForLoadScene
         }
@@ -223,12 +223,12 @@ namespace GameLogic
             SceneToMerge = sceneToMerge;
             // The phase is set before OnExit so that a SetState call made from inside OnExit hits
             // the guard above and is ignored.
-            Phase = StateMachinePhase.WaitingForBlackZtm;
+            Phase = StateMachinePhase.WaitingForBlackScreen;
 
-            var blackZtml = State.GetBlackZtmlPanelGui();
-            if (blackZtml != null)
+            var blackScreen = State.GetBlackScreenPanelGui();
+            if (blackScreen != null)
             {
-                blackZtml.Show();
+                blackScreen.Show();
             }
 
             // A button counts as hidden only if it is visible now and not visible in the next
@@ -283,8 +283,8 @@ namespace GameLogic
                     case StateMachinePhase.ProcessState:
                         again = ProcessState(elapse);
                         break;
-                    case StateMachinePhase.WaitingForBlackZtm:
-                        again = WaitingForBlackZtm(elapse);
+                    case StateMachinePhase.WaitingForBlackScreen:
+                        again = WaitingForBlackScreen(elapse);
                         break;
                     case StateMachinePhase.NeedLoadScene:
                         again = LoadScene();
@@ -393,10 +393,10 @@ namespace GameLogic
                 // the first real frame.
                 State.OnUpdate(0);
 
-                var blackZtml = State.GetBlackZtmlPanelGui();
-                if (blackZtml != null)
+                var blackScreen = State.GetBlackScreenPanelGui();
+                if (blackScreen != null)
                 {
-                    blackZtml.OnUpdate(0);
+                    blackScreen.OnUpdate(0);
                 }
             }
             catch (Exception)
@@ -436,10 +436,10 @@ namespace GameLogic
                 try
                 {
                     State.OnUpdate(elapse);
-                    var blackZtml = State.GetBlackZtmlPanelGui();
-                    if (blackZtml != null)
+                    var blackScreen = State.GetBlackScreenPanelGui();
+                    if (blackScreen != null)
                     {
-                        blackZtml.OnUpdate(elapse);
+                        blackScreen.OnUpdate(elapse);
                     }
                 }
                 catch (Exception)
@@ -466,17 +466,17 @@ namespace GameLogic
             return false;
         }
 
-        private bool WaitingForBlackZtm(float elapse)
+        private bool WaitingForBlackScreen(float elapse)
         {
             // A state without a fade panel switches at once; otherwise the switch waits until the
             // panel is fully shown.
-            var blackZtml = State.GetBlackZtmlPanelGui();
-            if (blackZtml != null)
+            var blackScreen = State.GetBlackScreenPanelGui();
+            if (blackScreen != null)
             {
-                blackZtml.OnUpdate(elapse);
+                blackScreen.OnUpdate(elapse);
             }
 
-            if (blackZtml == null || blackZtml.Showed())
+            if (blackScreen == null || blackScreen.Showed())
             {
                 Phase = StateMachinePhase.NeedLoadScene;
                 return true;

@@ -56,7 +56,7 @@ namespace Tests
             stateMachine.SetAuthState();
             stateMachine.SetTestMenuState();
             Host.Frames(stateMachine, 3);
-            Assert.Equal(StateMachine.StateMachinePhase.WaitingForBlackZtm, stateMachine.Phase);
+            Assert.Equal(StateMachine.StateMachinePhase.WaitingForBlackScreen, stateMachine.Phase);
             Host.Frames(stateMachine);
             Assert.Equal("authState", SceneManager.GetActiveScene().name);
         }
