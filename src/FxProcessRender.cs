@@ -3,7 +3,7 @@ namespace GameLogic
     public abstract class FxProcessRender
     {
         protected readonly FxProcess Process;
-        protected float ev;
+        protected float Progress;
         private float Time;
         private bool Started;
         private bool NeedDestroy;
@@ -35,7 +35,7 @@ namespace GameLogic
                 OnStartProcess();
             }
             Time += elapse;
-            ev = Time / Process.Duration;
+            Progress = Time / Process.Duration;
             OnUpdateProcess(elapse);
             if (NeedDestroy)
             {

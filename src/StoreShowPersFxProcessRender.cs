@@ -3,7 +3,7 @@ using UnityEngine;
 namespace GameLogic
 {
     /// <summary>
-    /// Does nothing but end its own process once ev passes 1.
+    /// Does nothing but end its own process once Progress passes 1.
     /// </summary>
     public class StoreShowPersFxProcessRender : FxProcessRender
     {
@@ -23,7 +23,7 @@ namespace GameLogic
 
         public override void OnUpdateProcess(float elapse)
         {
-            if (ev > 1)
+            if (Progress > 1)
             {
                 SetNeedDestroy();
             }
