@@ -367,10 +367,10 @@ namespace GameLogic
             try
             {
                 StateMachineData.LogMessager.Log(LogMessageType.StateMachine, "Construct nextStateConstructor");
-                var NextStateConstructor = this.NextStateConstructor;
+                var nextStateConstructor = NextStateConstructor;
                 var oldVisible = StateVisibleGui;
-                this.NextStateConstructor = null;
-                State = NextStateConstructor();
+                NextStateConstructor = null;
+                State = nextStateConstructor();
                 StateVisibleGui = NextStateVisibleGui;
                 StateMachineData.LogMessager.Log(LogMessageType.StateMachine, "Enter nextStateConstructor", State.Name);
                 Phase = StateMachinePhase.ProcessState;
