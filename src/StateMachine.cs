@@ -541,7 +541,7 @@ namespace GameLogic
                 canvas = GameObject.Find("MosaicCanvasPref");
             }
 
-            DialoguePanelGui = global::GameLogic.DialoguePanelGui.Create(this, canvas);
+            DialoguePanelGui = DialoguePanelGui.Create(this, canvas);
             DialoguePanelGui.SetListener(onOk, onCancel);
             DialoguePanelGui.SetText(text);
         }
@@ -564,7 +564,7 @@ namespace GameLogic
                 canvas = GameObject.Find("MosaicCanvasPref");
             }
 
-            MessagePanelGui = global::GameLogic.MessagePanelGui.Create(size, canvas);
+            MessagePanelGui = MessagePanelGui.Create(size, canvas);
             MessagePanelGui.SetText(text);
             MessagePanelGui.SetOnCloseAction(onClose);
         }
@@ -593,7 +593,7 @@ namespace GameLogic
                     canvas = GameObject.Find("MosaicCanvasPref");
                 }
 
-                TooltipPanelGui = global::GameLogic.TooltipPanelGui.Create(canvas);
+                TooltipPanelGui = TooltipPanelGui.Create(canvas);
             }
             TooltipPanelGui.Show(text, position);
         }
