@@ -59,7 +59,6 @@ namespace GameLogic
                     directoryInfo = directoryInfo.GetDirectories().FirstOrDefault(d => d.Name == part);
                     if (directoryInfo == null)
                     {
-                        directoryInfo = null;
                         fileInfo = null;
                         return false;
                     }
@@ -82,7 +81,7 @@ namespace GameLogic
             {
                 DirectoryInfo directoryInfo;
                 FileInfo fileInfo;
-                var res = GetDirectoryInfo(Path + file, out directoryInfo, out fileInfo);
+                GetDirectoryInfo(Path + file, out directoryInfo, out fileInfo);
 
                 using (var r = fileInfo.OpenText())
                 {
@@ -97,12 +96,11 @@ namespace GameLogic
 
         public byte[] ReadAllBytes(string file)
         {
-            var filePath = Path + file;
             if (Exists(file))
             {
                 DirectoryInfo directoryInfo;
                 FileInfo fileInfo;
-                var res = GetDirectoryInfo(Path + file, out directoryInfo, out fileInfo);
+                GetDirectoryInfo(Path + file, out directoryInfo, out fileInfo);
                 using (var m = fileInfo.OpenRead())
                 {
                     return m.ReadToEnd();
@@ -110,15 +108,15 @@ namespace GameLogic
             }
             else
             {
-                throw new System.Exception(string.Format("File '{0}' not found", filePath));
+                throw new System.Exception(string.Format("File '{0}' not found", Path + file));
             }
         }
 
         public void WriteAllText(string file, string contents)
         {
             var filePath = Path + file;
-            System.IO.Directory.CreateDirectory(FilePathHelper.GetPath(filePath));
-            System.IO.File.WriteAllText(filePath, contents);
+            Directory.CreateDirectory(FilePathHelper.GetPath(filePath));
+            File.WriteAllText(filePath, contents);
         }
     }
 }
