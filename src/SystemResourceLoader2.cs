@@ -77,12 +77,10 @@ namespace GameLogic
 
         public string ReadAllText(string file)
         {
-            if (Exists(file))
+            DirectoryInfo directoryInfo;
+            FileInfo fileInfo;
+            if (GetDirectoryInfo(Path + file, out directoryInfo, out fileInfo))
             {
-                DirectoryInfo directoryInfo;
-                FileInfo fileInfo;
-                GetDirectoryInfo(Path + file, out directoryInfo, out fileInfo);
-
                 using (var r = fileInfo.OpenText())
                 {
                     return r.ReadToEnd();
@@ -96,11 +94,10 @@ namespace GameLogic
 
         public byte[] ReadAllBytes(string file)
         {
-            if (Exists(file))
+            DirectoryInfo directoryInfo;
+            FileInfo fileInfo;
+            if (GetDirectoryInfo(Path + file, out directoryInfo, out fileInfo))
             {
-                DirectoryInfo directoryInfo;
-                FileInfo fileInfo;
-                GetDirectoryInfo(Path + file, out directoryInfo, out fileInfo);
                 using (var m = fileInfo.OpenRead())
                 {
                     return m.ReadToEnd();
